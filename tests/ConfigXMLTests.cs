@@ -28,8 +28,9 @@ namespace BaiDu_SEO.Tests
 
             config.OpenPCAuto = true;
             store.UpdateConfig(config);
-            Assert.True(store.GetConfig().OpenPCAuto);
-            Assert.True(store.GetConfig().CloseForMini);
+            Config updated = store.GetConfig();
+            Assert.True(updated.OpenPCAuto);
+            Assert.True(updated.CloseForMini);
         }
 
         [Fact]
