@@ -41,13 +41,12 @@ namespace BaiDu_SEO.Xml
             XmlDocument myXmlDoc = new XmlDocument();
             myXmlDoc.XmlResolver = null;
             myXmlDoc.Load(BasicSelectXmlPath);
-            // Each record is an element named like the root, holding SiteName and URL children;
-            // the SiteName element is held in a variable named Key. Repeated URLs are not
-            // rejected.
+            // Each record is an element named like the root, holding SiteName and URL children.
+            // Repeated URLs are not rejected.
             XmlElement root = myXmlDoc.CreateElement("BasicSelectData");
-            XmlElement Key = myXmlDoc.CreateElement("SiteName");
-            Key.InnerText = basicselect.SiteName;
-            root.AppendChild(Key);
+            XmlElement SiteName = myXmlDoc.CreateElement("SiteName");
+            SiteName.InnerText = basicselect.SiteName;
+            root.AppendChild(SiteName);
             XmlElement URL = myXmlDoc.CreateElement("URL");
             URL.InnerText = basicselect.URL;
             root.AppendChild(URL);
